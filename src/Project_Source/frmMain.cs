@@ -483,7 +483,7 @@ namespace InstalatorSpace
                         lblWelcomeInfo.Text = lblWelcomeInfo.Text + "Stará verze " + defVer + " bude nahrazena novou verzí softwaru. Pokud ji nechcete nahrát, ukončete instalaci.";
                     else if (comp < 0)
                     {
-                        lblWelcomeInfo.Text = "Instalace starší verze " + appVer + " softwaru Kalendář " + NR + "NEMŮŽE nahradit novější verzi " + defVer + ", " + NR + "kterou máte na svém počítači.";
+                        lblWelcomeInfo.Text = "Instalace starší verze " + appVer + " softwaru " + modSetting.appName + " " + NR + "NEMŮŽE nahradit novější verzi " + defVer + ", " + NR + "kterou máte na svém počítači.";
                         lblWelcomeNote.Text = "Ukončete prosím instalační program.";
                         lblWelcomeNext.Text = "Klikněte na křížek pro ukončení instalace.";
                         DisableSwitch = true;

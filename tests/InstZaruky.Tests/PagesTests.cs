@@ -47,13 +47,14 @@ namespace InstZaruky.Tests
         }
 
         [Theory]
-        [InlineData(null, "If you have installed this software before, old version will be replaced")]
-        [InlineData("1.0.0.0", "This software version is already on your computer.")]
-        [InlineData("0.9.1.0", "Old software version 0.9.1 will be replaced with new version.")]
-        [InlineData("1.0.1.0", "Setup contains old sofware version 1.0.0\n\rwhich can NOT replace new version 1.0.1 on your computer.")]
-        public void WelcomeSaysWhatBecomesOfTheInstalledVersion(string installed, string info)
+        [InlineData(null, "en_US.UTF-8", "If you have installed this software before, old version will be replaced")]
+        [InlineData("1.0.0.0", "en_US.UTF-8", "This software version is already on your computer.")]
+        [InlineData("0.9.1.0", "en_US.UTF-8", "Old software version 0.9.1 will be replaced with new version.")]
+        [InlineData("1.0.1.0", "en_US.UTF-8", "Setup contains old sofware version 1.0.0\n\rwhich can NOT replace new version 1.0.1 on your computer.")]
+        [InlineData("1.0.1.0", "cs_CZ.UTF-8", "Instalace starší verze 1.0.0 softwaru Záruky \n\rNEMŮŽE nahradit novější verzi 1.0.1")]
+        public void WelcomeSaysWhatBecomesOfTheInstalledVersion(string installed, string lang, string info)
         {
-            using (var w = new Wizard())
+            using (var w = new Wizard(lang))
             {
                 string folder = installed == null ? w.Dir + "\\Záruky" : w.Installed(installed);
                 w.Start().Next();
