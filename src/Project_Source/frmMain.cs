@@ -734,7 +734,7 @@ namespace InstalatorSpace
                 {
                     var fileName = modSetting.sFiles[q].Name + "." + modSetting.sFiles[q].Extension;
                     string defDir = modSetting.defDir;
-                    var isSystem = Conversions.ToBoolean(Interaction.IIf(Operators.CompareString(modSetting.sFiles[q].Destination, Environment.GetFolderPath(Environment.SpecialFolder.System), false) == 0, true, false));
+                    var isSystem = Conversions.ToBoolean(Interaction.IIf(Operators.CompareString(modSetting.sFiles[q].Destination, "", false) != 0 & Operators.CompareString(modSetting.sFiles[q].Destination, Environment.GetFolderPath(Environment.SpecialFolder.System), false) == 0, true, false));
                     if (Operators.CompareString(modSetting.sFiles[q].Destination, "", false) != 0)
                         defDir = modSetting.sFiles[q].Destination;
                     if (Operators.CompareString(modSetting.sFiles[q].Folder, "", false) != 0)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -38,6 +39,37 @@ namespace InstZaruky.Tests
             modSetting.defDir = Dir;
             modSetting.defPge = 0;
             modSetting.defLge = false;
+        }
+
+        public string Install => Dir + "/Záruky"; // the default install folder
+        public string Folder => Dir + "\\Záruky"; // the same, as the wizard writes it
+
+        // From the language page through the installation to the completion page
+        public void InstallAll()
+        {
+            Next(3);
+            Form.chkLicense.Checked = true;
+            Next();
+            Pump(() => modSetting.defPge == 5);
+        }
+
+        // A file as the installer packs it
+        public static byte[] Packed(string file)
+        {
+            using (var zip = new GZipStream(typeof(frmMain).Assembly.GetManifestResourceStream("InstalatorSpace." + file + ".zip"), CompressionMode.Decompress))
+            using (var bytes = new MemoryStream())
+            {
+                zip.CopyTo(bytes);
+                return bytes.ToArray();
+            }
+        }
+
+        // What the shared block NORNENEX reads
+        public static string Block()
+        {
+            using (var fs = new FileStream(Path.Combine(Path.GetTempPath(), "NORNENEX"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (var reader = new StreamReader(fs))
+                return reader.ReadToEnd().TrimEnd('\0');
         }
 
         // Záruky of that file version, installed where the registry says
