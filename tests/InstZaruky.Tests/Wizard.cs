@@ -53,6 +53,31 @@ namespace InstZaruky.Tests
             Pump(() => modSetting.defPge == 5);
         }
 
+        // Finish, with the tasks ticked or not; the wizard closes
+        public void Finish(bool menu, bool desktop, bool run)
+        {
+            Form.chkMenu.Checked = menu;
+            Form.chkDesktop.Checked = desktop;
+            Form.chkRun.Checked = run;
+            Next();
+            Pump(() => Form.IsDisposed);
+        }
+
+        // The string data of a Shell Link file: description, target, working folder, arguments, icon (null where missing)
+        public static string[] Link(string file)
+        {
+            using (var r = new BinaryReader(File.OpenRead(file)))
+            {
+                Assert.Equal(0x4C, r.ReadInt32());
+                Assert.Equal(new Guid("00021401-0000-0000-C000-000000000046"), new Guid(r.ReadBytes(16)));
+                int flags = r.ReadInt32();
+                r.ReadBytes(76 - 24);
+                return new[] { 0x4, 0x8, 0x10, 0x20, 0x40 }
+                    .Select(flag => (flags & flag) == 0 ? null : System.Text.Encoding.Unicode.GetString(r.ReadBytes(2 * r.ReadUInt16())))
+                    .ToArray();
+            }
+        }
+
         // A file as the installer packs it
         public static byte[] Packed(string file)
         {
