@@ -163,10 +163,12 @@ namespace InstalatorSpace
         private void lblMadeBy_Click(object sender, System.EventArgs e)
         {
             if (modSetting.actLnk)
+            {
                 if (Environment.OSVersion.Platform == PlatformID.Unix) // Mono's shell execute opens no URL: xdg-open does
                     System.Diagnostics.Process.Start("xdg-open", modSetting.nornenexURL);
                 else
                     System.Diagnostics.Process.Start(modSetting.nornenexURL);
+            }
         }
 
         private int CompareVersions(string oldVer, string newVer)

@@ -10,6 +10,7 @@ namespace InstalatorSpace
     public class mySharedMemory
     {
         private const int MemorySize = 256;
+        private MemoryMappedFile mMap;
         private MemoryMappedViewAccessor mView;
 
         public void Open(string Name)
@@ -17,7 +18,7 @@ namespace InstalatorSpace
             var fs = new FileStream(Path.Combine(Path.GetTempPath(), Name), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
             if (fs.Length < MemorySize)
                 fs.SetLength(MemorySize); // Mono maps no more than the file holds
-            var mMap = MemoryMappedFile.CreateFromFile(fs, null, MemorySize, MemoryMappedFileAccess.ReadWrite, null, HandleInheritability.None, false);
+            mMap = MemoryMappedFile.CreateFromFile(fs, null, MemorySize, MemoryMappedFileAccess.ReadWrite, null, HandleInheritability.None, false);
             mView = mMap.CreateViewAccessor();
         }
 
