@@ -18,6 +18,8 @@ namespace InstZaruky.Tests
         public void StartMenuGetsTheProgramsShortcuts(string lang, string uninstall)
         {
             string menu = Environment.GetFolderPath(Environment.SpecialFolder.Programs) + "\\Záruky\\";
+            if (Directory.Exists(menu))
+                Directory.Delete(menu, true);
             using (var w = new Wizard(lang).Start())
             {
                 w.InstallAll();
