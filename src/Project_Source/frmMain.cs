@@ -716,6 +716,14 @@ namespace InstalatorSpace
         private void bgwInstall_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             ZJShareMem.ResetMemory();
+            if (e.Error != null)
+            {
+                Konec = 0;
+                string txt = Conversions.ToString(Interaction.IIf(modSetting.defLge, "Instalace se nezdařila.", "Setup failed."));
+                SetText(txt);
+                MessageBox.Show(txt + NR + e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             SetText(Conversions.ToString(Interaction.IIf(modSetting.defLge, "Klikněte na tlačítko POKRAČOVAT.", "Click on button NEXT to continue.")));
             btnNext.Enabled = true;
             Konec = 0;

@@ -63,6 +63,28 @@ namespace InstZaruky.Tests
         }
 
         [Fact]
+        public void AFailedInstallationSaysSoAndGoesNoFurther()
+        {
+            using (var w = new Wizard())
+            {
+                File.WriteAllText(w.Install, "a file where the install folder goes");
+                w.Start().Next(3);
+                w.Form.chkLicense.Checked = true;
+                w.Next();
+                w.Pump(() => modSetting.defPge == 5 || w.Messages.Count > 0);
+
+                Assert.StartsWith("Setup failed.\n\r", Assert.Single(w.Messages));
+                Assert.Equal("Setup failed.", w.Form.lblInstall.Text);
+                Assert.Equal(4, w.Form.TabControl.SelectedIndex);
+                Assert.False(w.Form.btnNext.Enabled);
+
+                w.Answer = text => "Yes";
+                w.Form.Close();
+                Assert.True(w.Form.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void LeavingTheWelcomePageSignalsZarukyToExitAndTheInstallationClearsTheSignal()
         {
             using (var w = new Wizard().Start())
