@@ -191,8 +191,7 @@ namespace InstalatorSpace
         private string GetVersion(string FullFileName, int Size = 4)
         {
             FileVersionInfo mFile = FileVersionInfo.GetVersionInfo(FullFileName);
-            string fv = ShortVersion(mFile.FileVersion, Size);
-            return fv;
+            return ShortVersion(mFile.FileVersion, Size);
         }
 
         private string ShortVersion(string Version, int Size)
@@ -206,24 +205,23 @@ namespace InstalatorSpace
 
         private string FormatNumber(long Number)
         {
-            long x = Number;
-            if (x < 1000L)
+            if (Number < 1000L)
             {
                 return Conversions.ToString(Number) + "B";
             }
-            else if (x < 1000000L)
+            else if (Number < 1000000L)
             {
                 return Conversions.ToString((int)Math.Round(Number / 1000.0)) + "kB";
             }
-            else if (x < 1000000000L)
+            else if (Number < 1000000000L)
             {
                 return Conversions.ToString((int)Math.Round(Number / 1000000.0)) + "MB";
             }
-            else if (x < 1000000000000L)
+            else if (Number < 1000000000000L)
             {
                 return Conversions.ToString((int)Math.Round(Number / 1000000000.0)) + "GB";
             }
-            else if (x < 1000000000000000L)
+            else if (Number < 1000000000000000L)
             {
                 return Conversions.ToString((int)Math.Round(Number / 1000000000000.0)) + "TB";
             }
@@ -236,10 +234,9 @@ namespace InstalatorSpace
         public bool IsFile(string File)
         {
             FileInfo oFile;
-            bool rS = false;
 
             if (Operators.CompareString(File, "", false) == 0)
-                return rS;
+                return false;
             oFile = new FileInfo(File);
             return oFile.Exists;
         }
@@ -259,10 +256,9 @@ namespace InstalatorSpace
                         oFile.Delete();
                         break;
                     }
-                    catch (Exception exx)
+                    catch (Exception ex)
                     {
-                        ProjectData.SetProjectError(exx);
-                        Exception ex = exx;
+                        ProjectData.SetProjectError(ex);
                         string txt = Conversions.ToString(Interaction.IIf(modSetting.defLge, "Některý ze spuštěných programů používá tento soubor.", "This file is used by some running application."));
                         if (MessageBox.Show(ex.Message + NR + txt, this.Text, MessageBoxButtons.RetryCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
                         {
@@ -307,12 +303,9 @@ namespace InstalatorSpace
                 byte[] intBytes = new byte[5];
 
                 // Get total of uncompressed date from end of file
-                var len = (int)ms.Length - 4;
-                ms.Position = len;
-                {
-                    ms.Read(intBytes, 0, 4);
-                    ms.Position = 0;
-                }
+                ms.Position = ms.Length - 4;
+                ms.Read(intBytes, 0, 4);
+                ms.Position = 0;
                 totalSize = BitConverter.ToInt32(intBytes, 0);
                 var bytes = new byte[totalSize + maxSize + 1];
                 while (true)
@@ -431,11 +424,9 @@ namespace InstalatorSpace
             if (modSetting.defPge == 5)
             {
                 btnNext.Enabled = false;
-                {
-                    var withBlock = new System.Threading.Thread(new System.Threading.ThreadStart(FinishSetup));
-                    withBlock.Start();
-                    withBlock.Join();
-                }
+                var finishThread = new System.Threading.Thread(new System.Threading.ThreadStart(FinishSetup));
+                finishThread.Start();
+                finishThread.Join();
                 Konec = 1;
                 Close();
 
@@ -649,10 +640,9 @@ namespace InstalatorSpace
                 KillFile(sS);
                 txtFolder.ForeColor = Color.FromKnownColor(KnownColor.ControlText);
             }
-            catch (Exception exx)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(exx);
-                Exception ex = exx;
+                ProjectData.SetProjectError(ex);
                 txtFolder.ForeColor = Color.Red;
                 NoSpace = true;
                 ProjectData.ClearProjectError();
@@ -692,20 +682,16 @@ namespace InstalatorSpace
             }
             else
             {
-                {
-                    var withBlock = txtInstall;
-                    withBlock.Text = withBlock.Text + NR + NR + NR + Text;
-                    withBlock.SelectionStart = Strings.Len(withBlock.Text);
-                    withBlock.SelectionLength = 0;
-                    withBlock.ScrollToCaret();
-                }
+                txtInstall.Text = txtInstall.Text + NR + NR + NR + Text;
+                txtInstall.SelectionStart = Strings.Len(txtInstall.Text);
+                txtInstall.SelectionLength = 0;
+                txtInstall.ScrollToCaret();
             }
         }
 
         private void bgwInstall_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            BackgroundWorker b = (BackgroundWorker)sender;
-            Install(b, e);
+            Install((BackgroundWorker)sender, e);
         }
 
         private void bgwInstall_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
@@ -737,10 +723,8 @@ namespace InstalatorSpace
 
             // Instalace souborů aplikace
             modSetting.defDir = txtFolder.Text;
-            int pA = 0;
-            int Position = pA;
             int iU = Information.UBound(modSetting.sFiles, 1);
-            for (var q = Position; q <= iU; q++)
+            for (var q = 0; q <= iU; q++)
             {
 
                 if (!modSetting.sFiles[q].OnlyRemove)
@@ -821,17 +805,14 @@ namespace InstalatorSpace
         private void CreateShortcut(string SCName, string FullName, string Popis)
         {
             var shortcut = new ShellShortcut(SCName);
-            ShellShortcut withBlock = shortcut;
-            withBlock.Path = FullName;
-            withBlock.WorkingDirectory = FullName.Substring(0, FullName.LastIndexOf("\\"));
-            withBlock.Arguments = "";
-            withBlock.Description = Popis;
-            withBlock.IconPath = FullName;
-            withBlock.IconIndex = 0;
-            withBlock.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
-            withBlock.Save();
-
-            withBlock = null;
+            shortcut.Path = FullName;
+            shortcut.WorkingDirectory = FullName.Substring(0, FullName.LastIndexOf("\\"));
+            shortcut.Arguments = "";
+            shortcut.Description = Popis;
+            shortcut.IconPath = FullName;
+            shortcut.IconIndex = 0;
+            shortcut.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
+            shortcut.Save();
         }
 
         private void FinishSetup()
@@ -839,7 +820,6 @@ namespace InstalatorSpace
             // Adresa do nabídky Start
             var mSF = Environment.GetFolderPath(Environment.SpecialFolder.Programs) + "\\" + modSetting.appName + "\\";
 
-            int slot;
             if (chkMenu.Checked)
             {
                 var iDir = new DirectoryInfo(mSF);
@@ -853,10 +833,9 @@ namespace InstalatorSpace
                     if (Operators.CompareString(Strings.LCase(modSetting.sFiles[q].Extension), "exe", false) == 0)
                     {
                         string shortName;
-                        slot = q;
-                        if (slot == 0)
+                        if (q == 0)
                             shortName = modSetting.appName;
-                        else if (slot == Information.UBound(modSetting.sFiles, 1))
+                        else if (q == Information.UBound(modSetting.sFiles, 1))
                             shortName = Conversions.ToString(Interaction.IIf(modSetting.defLge, "Odebrat ", "Uninstall ")) + modSetting.appName;
                         else
                         {
