@@ -383,9 +383,9 @@ namespace InstalatorSpace
             EnableSwitch = false;
 
             btnBack.Visible = Conversions.ToBoolean(Interaction.IIf(setPge == 0 | setPge == 4 | setPge == 5, false, true));
-            btnNext.Text = Conversions.ToString(Interaction.IIf(setPge == 3, lInstall, Conversions.ToString(Interaction.IIf(setPge == 5, lFinish, lNext))));
+            btnNext.Text = Conversions.ToString(Interaction.IIf(setPge == 3, lInstall, Interaction.IIf(setPge == 5, lFinish, lNext)));
             btnNext.Enabled = Conversions.ToBoolean(Interaction.IIf(setPge == 3 | setPge == 4, false, true));
-            btnNext.Visible = Conversions.ToBoolean(Interaction.IIf(DisableSwitch, Conversions.ToBoolean(Interaction.IIf(setPge == 0, true, false)), true));
+            btnNext.Visible = Conversions.ToBoolean(Interaction.IIf(DisableSwitch, Interaction.IIf(setPge == 0, true, false), true));
 
             if (setPge == 3 & chkLicense.Checked & !NoSpace)
                 btnNext.Enabled = true;
@@ -782,7 +782,7 @@ namespace InstalatorSpace
                     }
 
                     readBytes += modSetting.sFiles[q].Size * 1000;
-                    worker.ReportProgress((int)Math.Round((double)(readBytes / (double)appByte * 100.0d)));
+                    worker.ReportProgress((int)Math.Round(readBytes / (double)appByte * 100.0d));
                 }
             }
 
